@@ -83,6 +83,7 @@ namespace TimePickerControl
             // TimePickerItemControl
             GameObject timePickerItemGo = control.transform.Find("Template").gameObject;
             ButtonControl.ButtonControl timePickerItem = (ButtonControl.ButtonControl)MountControl.Mount(timePickerItemGo, nameof(ButtonControl.ButtonControl));
+            timePickerItemGo.AddComponentAndInitialize<TimePickerItemControl>().Template = timePickerItem;
 
             return inputTimeControl;
         }
