@@ -57,11 +57,6 @@ namespace UnityToggle
     {
         public Selectable ControlSelectable => GetComponent<Selectable>();
     }
-
-    [Register(typeof(IControlFactory), nameof(UnityToggle))]
-    public class UnityToggleFactory : StandInFactory<UnityToggle>
-    {
-    }
 }
 
 namespace ButtonControl
