@@ -19,9 +19,7 @@ namespace TimePickerControl
         public IControl Create()
         {
             var creator = new TimePickerCreator();
-            GameObject obj = ((ControlCreator)creator).Create();
-            var control = Mount(obj);
-            return control;
+            return Mount(creator.Create());
         }
 
         public IControl Mount(GameObject control)
