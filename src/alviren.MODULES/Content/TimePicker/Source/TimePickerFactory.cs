@@ -24,66 +24,66 @@ namespace TimePickerControl
 
         public IControl Mount(GameObject control)
         {
-            TimePickerControl inputTimeControl = control.AddComponentAndInitialize<TimePickerControl>();
+            TimePickerControl timePickerControl = control.AddComponentAndInitialize<TimePickerControl>();
 
-            // intput field
+            // input field
             GameObject inputFieldGo = control.transform.Find("InputField").gameObject;
             UnityInputField.UnityInputField inputField = (UnityInputField.UnityInputField)MountControl.Mount(inputFieldGo, nameof(UnityInputField.UnityInputField));
-            inputTimeControl.InputField = inputField;
+            timePickerControl.InputField = inputField;
 
             // CleanButton
             GameObject cleanButtonGo = control.transform.Find("InputField/CleanButton").gameObject;
             UnityButton.UnityButton cleanButton = (UnityButton.UnityButton)MountControl.Mount(cleanButtonGo, nameof(UnityButton.UnityButton));
-            inputTimeControl.CleanButton = cleanButton;
+            timePickerControl.CleanButton = cleanButton;
 
             // timeIcon/Image
-            GameObject IcGo = control.transform.Find("InputField/Icon").gameObject;
-            UnityImage.UnityImage Icon = (UnityImage.UnityImage)MountControl.Mount(IcGo, nameof(UnityImage.UnityImage));
-            inputTimeControl.Icon = Icon;
+            GameObject iconGo = control.transform.Find("InputField/Icon").gameObject;
+            UnityImage.UnityImage icon = (UnityImage.UnityImage)MountControl.Mount(iconGo, nameof(UnityImage.UnityImage));
+            timePickerControl.Icon = icon;
 
             //timePickerPanel
-            GameObject timePanelGo = control.transform.Find("PickerPanel").gameObject;
-            UnityImage.UnityImage timePanel = (UnityImage.UnityImage)MountControl.Mount(timePanelGo, nameof(UnityImage.UnityImage));
-            inputTimeControl.PickerPanel = timePanel;
+            GameObject pickerPanelGo = control.transform.Find("PickerPanel").gameObject;
+            UnityImage.UnityImage pickerPanel = (UnityImage.UnityImage)MountControl.Mount(pickerPanelGo, nameof(UnityImage.UnityImage));
+            timePickerControl.PickerPanel = pickerPanel;
 
             // HourView
             GameObject hourViewGo = control.transform.Find("PickerPanel/HourView").gameObject;
             ScrollviewControl.ScrollviewControl hourView = (ScrollviewControl.ScrollviewControl)MountControl.Mount(hourViewGo, nameof(ScrollviewControl.ScrollviewControl));
-            inputTimeControl.HourView = hourView;
+            timePickerControl.HourView = hourView;
 
             // MinuteView
             GameObject minuteViewGo = control.transform.Find("PickerPanel/MinuteView").gameObject;
             ScrollviewControl.ScrollviewControl minuteView = (ScrollviewControl.ScrollviewControl)MountControl.Mount(minuteViewGo, nameof(ScrollviewControl.ScrollviewControl));
-            inputTimeControl.MinuteView = minuteView;
+            timePickerControl.MinuteView = minuteView;
 
             // SecondView
             GameObject secondViewGo = control.transform.Find("PickerPanel/SecondView").gameObject;
             ScrollviewControl.ScrollviewControl secondView = (ScrollviewControl.ScrollviewControl)MountControl.Mount(secondViewGo, nameof(ScrollviewControl.ScrollviewControl));
-            inputTimeControl.SecondView = secondView;
+            timePickerControl.SecondView = secondView;
 
             // ExtendPanel
-            GameObject ExtendPanelGo = control.transform.Find("PickerPanel/ExtendPanel").gameObject;
-            UnityImage.UnityImage extendPanel = (UnityImage.UnityImage)MountControl.Mount(ExtendPanelGo, nameof(UnityImage.UnityImage));
-            inputTimeControl.ExtendPanel = extendPanel;
+            GameObject extendPanelGo = control.transform.Find("PickerPanel/ExtendPanel").gameObject;
+            UnityImage.UnityImage extendPanel = (UnityImage.UnityImage)MountControl.Mount(extendPanelGo, nameof(UnityImage.UnityImage));
+            timePickerControl.ExtendPanel = extendPanel;
             
             // toggle 
 
             // AmToggle
             GameObject amToggleGo = control.transform.Find("PickerPanel/ExtendPanel/AmToggle").gameObject;
             UnityToggle.UnityToggle amToggle = (UnityToggle.UnityToggle)MountControl.Mount(amToggleGo, nameof(UnityToggle.UnityToggle));
-            inputTimeControl.AmToggle = amToggle;
+            timePickerControl.AmToggle = amToggle;
 
             // PmToggle
             GameObject pmToggleGo = control.transform.Find("PickerPanel/ExtendPanel/PmToggle").gameObject;
             UnityToggle.UnityToggle pmToggle = (UnityToggle.UnityToggle)MountControl.Mount(pmToggleGo, nameof(UnityToggle.UnityToggle));
-            inputTimeControl.PmToggle = pmToggle;
+            timePickerControl.PmToggle = pmToggle;
 
             // TimePickerItemControl
             GameObject timePickerItemGo = control.transform.Find("Template").gameObject;
             ButtonControl.ButtonControl timePickerItem = (ButtonControl.ButtonControl)MountControl.Mount(timePickerItemGo, nameof(ButtonControl.ButtonControl));
             timePickerItemGo.AddComponentAndInitialize<TimePickerItemControl>().Template = timePickerItem;
 
-            return inputTimeControl;
+            return timePickerControl;
         }
     }
 }
