@@ -53,13 +53,13 @@ namespace TimePickerControl
 			
 			{
             // timeIcon/Image
-            var inputFieldIcGo = target.transform.Find("InputField/Icon").gameObject;
+            var iconGo = target.transform.Find("InputField/Icon").gameObject;
             var skinSuite = new UnityImage.UnityImageSkinSuite()
             {
                 DefaultIdentifier = DefaultIdentifier,
                 AssetName = SkinDefine.TimeIcon
             };
-            RegisterAsSkin(inputFieldIcGo, skinSuite);
+            RegisterAsSkin(iconGo, skinSuite);
 			}
 			
 			{
@@ -76,14 +76,14 @@ namespace TimePickerControl
 			}
 			
 			{
-            // ExtendPanelGo
-            var ExtendPanelGo = target.transform.Find("PickerPanel/ExtendPanel").gameObject;
-            var ExtendPanelGoSkinSuite = new UnityImage.UnityImageSkinSuite()
+            // ExtendPanel
+            var extendPanelGo = target.transform.Find("PickerPanel/ExtendPanel").gameObject;
+            var extendPanelSkinSuite = new UnityImage.UnityImageSkinSuite()
             {
                 DefaultIdentifier = DefaultIdentifier,
                 AssetName = SkinDefine.PanelNormal
             };
-            RegisterAsSkin(ExtendPanelGo, ExtendPanelGoSkinSuite);
+            RegisterAsSkin(extendPanelGo, extendPanelSkinSuite);
 			}
 			
 			{
@@ -119,7 +119,7 @@ namespace TimePickerControl
             protected override void OnApply(GameObject target)
             {
                 var scrollviewControl = target.GetComponent<ScrollviewControl.ScrollviewControl>();
-                var backgroudSuite = new ImageControl.ImageSkinSuite()
+                var backgroundSuite = new ImageControl.ImageSkinSuite()
                 {
                     DefaultIdentifier = DefaultIdentifier,
                     ImageSkinDefine =
@@ -127,7 +127,7 @@ namespace TimePickerControl
                         AssetName = ScrollviewSkinDefine.Background,
                     },
                 };
-                RegisterAsSkin(scrollviewControl.BackGroundImageControl.gameObject, backgroudSuite);
+                RegisterAsSkin(scrollviewControl.BackGroundImageControl.gameObject, backgroundSuite);
                 var scrollbarSuite = new ScrollBarSkinSuite();
                 RegisterAsSkin(scrollviewControl.VerScrollbarControl.gameObject, scrollbarSuite);
             }
@@ -142,23 +142,23 @@ namespace TimePickerControl
             protected override void OnApply(GameObject target)
             {
                 {
-                    var backgroudGo = target.transform.Find("Background").gameObject;
-                    var backgroudSuite = new UnityImage.UnityImageSkinSuite()
+                    var backgroundGo = target.transform.Find("Background").gameObject;
+                    var backgroundSuite = new UnityImage.UnityImageSkinSuite()
                     {
                         DefaultIdentifier = DefaultIdentifier,
                         AssetName = ButtonSkinDefine.Normal
                     };
-                    RegisterAsSkin(backgroudGo, backgroudSuite);
+                    RegisterAsSkin(backgroundGo, backgroundSuite);
                 }
 
                 {
-                    var checkboxGo = target.transform.Find("Background/Checkmark").gameObject;
-                    var checkboxSuite = new UnityImage.UnityImageSkinSuite()
+                    var checkmarkGo = target.transform.Find("Background/Checkmark").gameObject;
+                    var checkmarkSuite = new UnityImage.UnityImageSkinSuite()
                     {
                         DefaultIdentifier = DefaultIdentifier,
                         AssetName = ButtonSkinDefine.Pressed
                     };
-                    RegisterAsSkin(checkboxGo, checkboxSuite);
+                    RegisterAsSkin(checkmarkGo, checkmarkSuite);
                 }
 
                 {
